@@ -1258,7 +1258,7 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			int alpha = (int)(200d * ((100d - brightnessSlider.Value) / 100d));
 			dimmerRectangle.Fill = new SolidFill(Color.FromArgb(alpha, 0, 0, 0));
 		}
-		else if (brightnessModeSlider.Value == 1d && MemoryMap.EnviroData.data.IsDark > 0d && Utility.InstrumentSettings.enableNightMode) {
+		else if (brightnessModeSlider.Value == 1d && Utility.InstrumentSettings.enableNightMode) {
 			if (dark) {
 				dimmerRectangle.Fill = new SolidFill(Color.FromArgb(100, 0, 0, 0));
 			}
