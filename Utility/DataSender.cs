@@ -1,0 +1,20 @@
+// Sends the panel-to-panel data to the simulator interface (the command port + 1).
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+public static class DataSender
+{
+    public static IPAddress af;
+    public static int ae;
+    public static IPEndPoint ag;
+    private static readonly UdpClient socket = new UdpClient();
+
+    // one datagram; UDP, so nothing is thrown when nobody listens
+    public static void ah(string text)
+    {
+        byte[] bytes = Encoding.UTF8.GetBytes(text);
+        try { socket.Send(bytes, bytes.Length, ag); }
+        catch (SocketException) { }
+    }
+}
