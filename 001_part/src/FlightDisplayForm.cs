@@ -882,7 +882,7 @@ public sealed class FlightDisplayForm : Form
         this.darkSky(MemoryMap.EnviroData.data.IsDark > 0d, InstrumentSettings.enableNightMode);
 
         // restore the HSI view and the power switch
-        if (IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) != null && IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) == StringTable.ar(1087744319))
+        if (IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) != null && IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) == 1d.ToString())
         {
             // The view is toggled once to reach the stored view. This assumes the slider starts in
             // view 0.
@@ -972,7 +972,7 @@ public sealed class FlightDisplayForm : Form
     // instrument right-click menu to open the settings dialog
     private void ShowInstrumentSettings(System.Object sender, System.EventArgs e)
     {
-        SettingsDialog instrumentSettings = new SettingsDialog();
+        InstrumentSettingsForm instrumentSettings = new InstrumentSettingsForm();
         instrumentSettings.ShowDialog();
         instrumentSettings.Dispose();
         // Settings are reread after the dialog closes, so changes apply without a restart.
