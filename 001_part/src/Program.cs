@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+public static class Program
+{
+    // start of the FlightDisplay program
+    [STAThread]
+    public static void Main()
+    {
+        Application.EnableVisualStyles();
+        Application.Run(new FlightDisplayForm());
+    }
+}
