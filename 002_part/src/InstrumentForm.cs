@@ -3343,8 +3343,8 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			pressedKnob = string.Empty;
 			knobHoldTicks = 0;
 			// Both heading sliders hold negated headings, hence the flips.
-			headingBugSlider.Value = pfdHeadingSlider.Value * -1d;
-			hsiHeadingBugSlider.Value = hsiCompassSlider.Value * -1d;
+			headingBugSlider.Value = (page == StringResources.ar(461509772) ? hsiCompassSlider : pfdHeadingSlider).Value * -1d;
+			hsiHeadingBugSlider.Value = headingBugSlider.Value;
 			headingMenuSlider.Value = headingBugSlider.Value;
 			trackMenuSlider.Value = headingBugSlider.Value;
 			if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
