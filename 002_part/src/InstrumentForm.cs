@@ -3342,7 +3342,8 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			tmrKnobHold.Enabled = false;
 			pressedKnob = string.Empty;
 			knobHoldTicks = 0;
-			// Both heading sliders hold negated headings, hence the flips.
+			// The heading sliders hold negated headings, hence the flip. Only the shown page's
+			// heading slider is kept current.
 			headingBugSlider.Value = (page == StringResources.ar(461509772) ? hsiCompassSlider : pfdHeadingSlider).Value * -1d;
 			hsiHeadingBugSlider.Value = headingBugSlider.Value;
 			headingMenuSlider.Value = headingBugSlider.Value;
