@@ -124,7 +124,12 @@ public class InstrumentTests : IDisposable
         Map(MemoryMap.FlightData, "BarometerPilot", 29.92);
         Map(MemoryMap.AutoPilotData, "HeadingSelectedPilot", 45);
         Map(MemoryMap.AutoPilotData, "AltitudeSelected", 3000);
+        Map(MemoryMap.HSIData, "SRCPilot", 1);
+        Map(MemoryMap.HSIData, "HDEFPilot", 2);
         Animate();
+        // the nav source and the deviation are the last readouts the read tick sets
+        Assert.Equal(1, V(461507799));
+        Assert.Equal(2, V(461507786), 6);
         Assert.Equal(1500, V(461507914), 6);
         Assert.Equal(120, V(461507469), 6);
         Assert.Equal(-90, V(461511174), 6);
