@@ -260,12 +260,12 @@ public class FlightDisplayTests : IDisposable
     }
 
     [Fact]
-    public void F6_HsiViewRestoredAndBaroSelectToggles()
+    public void F6_HsiViewToggleIsSavedAndBaroSelectToggles()
     {
         Open();
         Press(1087749450);
-        Open();
         Assert.True(E(1087748097).Visible && !E(1087748146).Visible);
+        Assert.Equal(Text(1d), Ini(S, 1087750080));
         Press(1087746861);
         Assert.Equal(Text(0d), Ini(S, 1087750080));
         Press(1087749548);

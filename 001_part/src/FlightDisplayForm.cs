@@ -882,7 +882,7 @@ public sealed class FlightDisplayForm : Form
         this.darkSky(MemoryMap.EnviroData.data.IsDark > 0d, InstrumentSettings.enableNightMode);
 
         // restore the HSI view and the power switch
-        if (IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) != null && IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) == 1d.ToString())
+        if (IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) != null && IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) == StringTable.ar(1087744319))
         {
             // The view is toggled once to reach the stored view. This assumes the slider starts in
             // view 0.
