@@ -15,12 +15,17 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
         Joint knob;      // joint being turned by a drag
         Point last;
         int moved;
+        // the forms change values, visibility, texts and fills without telling the widget: repaint often
+        readonly Timer repaint = new Timer { Interval = 100 };
 
         public IndicatorWidget()
         {
             DoubleBuffered = true;
             ResizeRedraw = true;
             BackColor = Color.Black;
+            repaint.Tick += delegate { Invalidate(); };
+            repaint.Start();
+            Disposed += delegate { repaint.Dispose(); };
         }
 
         public string InstrumentationStream
