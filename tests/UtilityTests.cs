@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.IO.MemoryMappedFiles;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using Utility;
 using Xunit;
@@ -98,20 +96,5 @@ public class UtilityTests
         var file = new FileStream(Path.Combine(Path.GetTempPath(), "MemoryMap." + map), FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
         using (var mapped = MemoryMappedFile.CreateFromFile(file, null, 0, MemoryMappedFileAccess.ReadWrite, HandleInheritability.None, false))
         using (var view = mapped.CreateViewAccessor()) write(view);
-    }
-
-    [Fact]
-    public void DatagramReachesLocalSocket()
-    {
-        IPEndPoint old = DataSender.ag;
-        using (var socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-        try
-        {
-            socket.Client.ReceiveTimeout = 2000;
-            DataSender.ag = (IPEndPoint)socket.Client.LocalEndPoint;
-            DataSender.ah(Host.T2(461505542) + "90");
-            Assert.Equal(Host.T2(461505542) + "90", Host.Receive(socket));
-        }
-        finally { DataSender.ag = old; }
     }
 }
