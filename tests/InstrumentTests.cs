@@ -127,9 +127,9 @@ public class InstrumentTests : IDisposable
         Map(MemoryMap.HSIData, "SRCPilot", 1);
         Map(MemoryMap.HSIData, "HDEFPilot", 2);
         Animate();
-        // the nav source and the deviation are the last readouts the read tick sets
+        // the nav source, and the deviation scaled and reversed for the PFD
         Assert.Equal(1, V(461507799));
-        Assert.Equal(2, V(461507786), 6);
+        Assert.Equal(-5, V(461507786), 6);
         Assert.Equal(1500, V(461507914), 6);
         Assert.Equal(120, V(461507469), 6);
         Assert.Equal(-90, V(461511174), 6);
@@ -138,6 +138,12 @@ public class InstrumentTests : IDisposable
         Assert.Equal(29.92, V(461507931), 6);
         Assert.Equal(45, V(461507367));
         Assert.Equal(3000, V(461507920));
+        // with the data boxes hidden, the ground speed follows the speed unit
+        Write(461511146, 461510824, T(461510795));
+        Host.Call(form, "loadSettings");
+        Map(MemoryMap.FlightData, "GroundSpeed", 100);
+        Read();
+        Assert.Equal(360, V(461507498), 6);
     }
 
     [Fact]

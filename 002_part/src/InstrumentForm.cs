@@ -2617,6 +2617,9 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 				}
 				else {
 					groundSpeedSlider.Value = Utility.Conv.MPStoKNOTS(MemoryMap.FlightData.data.GroundSpeed);
+					if (speedUnit == StringResources.ar(461510795)) {
+						groundSpeedSlider.Value = Utility.Conv.KNOTStoKPH(groundSpeedSlider.Value);
+					}
 				}
 				
 				// flight director
@@ -3016,6 +3019,8 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			}
 			if (page == StringResources.ar(461510948)) {
 				current = pfdCdiSlider.Value;
+				// the PFD CDI takes the deviation scaled and reversed, as read for the PFD page above
+				target = target * -2.5;
 			}
 			else if (page == StringResources.ar(461509772)) {
 				current = hsiCdiSlider.Value;
