@@ -268,7 +268,10 @@ public class FlightDisplayTests : IDisposable
         Assert.Equal(Text(1d), Ini(S, 1087750080));
         Press(1087746861);
         Assert.Equal(Text(0d), Ini(S, 1087750080));
+        Short(true);
         Press(1087749548);
+        Check(1087748618, 2, 1087748638, 1, 1087748728, 1);
+        Assert.Equal(Color.Cyan, ((PerpetuumSoft.Instrumentation.Model.Label)E(1087748879)).Fill.Color);
         Press(1087746920);
         Check(1087748618, 0, 1087748638, 0, 1087748728, 0);
     }

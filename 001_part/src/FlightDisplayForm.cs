@@ -297,7 +297,8 @@ public sealed class FlightDisplayForm : Form
     private void LoadSettings()
     {
         // Position, lock and zoom are restored only when a saved left position exists. Otherwise
-        // only the current zoom is applied.
+        // only the current zoom and the host lock are applied.
+        this.instrumentLocked = InstrumentSettings.lockInstrument;
         if (IniFiles.ReadInstrumentIni(StringTable.ar(1087743788), StringTable.ar(1087743753)) != null)
         {
             // get the screen number if stored else default to zero
@@ -328,7 +329,7 @@ public sealed class FlightDisplayForm : Form
             }
             else
             {
-                this.instrumentLocked = false;
+                this.instrumentLocked = InstrumentSettings.lockInstrument;
             }
             this.toolLockInstrument.Checked = this.instrumentLocked;
             // get the instrument's Magnify setting
@@ -882,10 +883,10 @@ public sealed class FlightDisplayForm : Form
         this.darkSky(MemoryMap.EnviroData.data.IsDark > 0d, InstrumentSettings.enableNightMode);
 
         // restore the HSI view and the power switch
-        if (IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) != null && IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) == StringTable.ar(1087744319))
+        if (IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) != null && IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750080)) == StringTable.ar(1087744319) && sliHsiView.Value == 0d)
         {
-            // The view is toggled once to reach the stored view. This assumes the slider starts in
-            // view 0.
+            // The view is toggled once from view 0 to reach the stored view. When the settings are
+            // read again with the stored view already shown, it is left as it is.
             ToggleHsiView();
         }
         if (IniFiles.ReadInstrumentIni(StringTable.ar(1087750133), StringTable.ar(1087750094)) != null)
@@ -1039,6 +1040,10 @@ public sealed class FlightDisplayForm : Form
     // zoom with the plus and minus keys
     private void indicatorWidget_KeyDown(object sender, KeyEventArgs e)
     {
+        if (this.instrumentLocked)
+        {
+            return;
+        }
         double ZoomStep = 0d;
         if (e.KeyCode == Keys.Add)
         {
@@ -1350,8 +1355,10 @@ public sealed class FlightDisplayForm : Form
         else if (mSender == StringTable.ar(1087749548) || mSender == StringTable.ar(1087746920))
         {
             // select the barometer on the right knob
-            if (sliRightKnobMode.Value != 2d && sliRightKnobActive.Value != 1d)
+            if (sliRightKnobMode.Value != 2d || sliRightKnobActive.Value != 1d)
             {
+                // the knob's current function is unhighlighted before the barometer is selected
+                SetRightKnobState(sliRightKnobMode.Value, 0d);
                 SetRightKnobState(2d, 1d);
             }
             else

@@ -376,7 +376,8 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 		int offsetTopPos;
 
 		// Position, lock and zoom are restored only if a saved X offset exists. Otherwise only the
-		// current zoom is applied.
+		// current zoom and the launch lock are applied.
+		lockwin = Utility.InstrumentSettings.lockInstrument;
 		if (Utility.IniFiles.ReadInstrumentIni(StringResources.ar(461506750), StringResources.ar(461506713)) != null)
 		{
 			monitorScreen = 0; // default 1st monitor
@@ -404,7 +405,7 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				lockwin = false;
+				lockwin = Utility.InstrumentSettings.lockInstrument;
 			}
 			
 			LockInstrumentToolStripMenuItem.Checked = lockwin;
@@ -1271,6 +1272,9 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 	
 	private void IndicatorWidget1_KeyDown(object sender, KeyEventArgs e)
 	{
+		if (lockwin) {
+			return;
+		}
 		double step = 0d;
 		if (e.KeyCode == Keys.Add) {
 			step = 0.0075;
