@@ -5,16 +5,16 @@ using System.Text;
 
 public static class DataSender
 {
-    public static IPAddress af;
-    public static int ae;
-    public static IPEndPoint ag;
+    public static IPAddress address;
+    public static int port;
+    public static IPEndPoint endPoint;
     private static readonly UdpClient socket = new UdpClient();
 
     // one datagram; UDP, so nothing is thrown when nobody listens
-    public static void ah(string text)
+    public static void Send(string text)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(text);
-        try { socket.Send(bytes, bytes.Length, ag); }
+        try { socket.Send(bytes, bytes.Length, endPoint); }
         catch (SocketException) { }
     }
 }

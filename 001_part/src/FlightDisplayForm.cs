@@ -194,17 +194,17 @@ public sealed class FlightDisplayForm : Form
             toolStripSeparator1.Visible = false;
 
             // get the interface IP address
-            CommandSender.oy = System.Net.IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
+            CommandSender.address = System.Net.IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
             // get the port number
-            CommandSender.ox = InstrumentSettings.interfacePortNumber;
+            CommandSender.port = InstrumentSettings.interfacePortNumber;
             // build IP endpoint for and open a datagram socket
-            CommandSender.oz = new System.Net.IPEndPoint(CommandSender.oy, CommandSender.ox);
+            CommandSender.endPoint = new System.Net.IPEndPoint(CommandSender.address, CommandSender.port);
             // get the interface IP address
-            DataSender.af = System.Net.IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
+            DataSender.address = System.Net.IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
             // port is +1 from the first socket for Panel to Panel communications
-            DataSender.ae = InstrumentSettings.interfacePortNumber + 1;
+            DataSender.port = InstrumentSettings.interfacePortNumber + 1;
             // build IP endpoint for and open a datagram socket
-            DataSender.ag = new System.Net.IPEndPoint(DataSender.af, DataSender.ae);
+            DataSender.endPoint = new System.Net.IPEndPoint(DataSender.address, DataSender.port);
             #endregion
 
             // "launched by host simulator" indicates the instrument has been locked; hide context menu
@@ -220,10 +220,10 @@ public sealed class FlightDisplayForm : Form
             // ini file is in the root directory
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + StringTable.ar(1087743698);
             // when launched as a standalone, use the default ip address and port
-            CommandSender.oz = new System.Net.IPEndPoint(CommandSender.oy, CommandSender.ox);
+            CommandSender.endPoint = new System.Net.IPEndPoint(CommandSender.address, CommandSender.port);
             // When run standalone, the endpoints use the values already held in CommandSender, and
             // data again uses the next port.
-            DataSender.ag = new System.Net.IPEndPoint(CommandSender.oy, CommandSender.ox + 1);
+            DataSender.endPoint = new System.Net.IPEndPoint(CommandSender.address, CommandSender.port + 1);
         }
 
         #region "demo settings"
@@ -1345,11 +1345,11 @@ public sealed class FlightDisplayForm : Form
             // GPS hold on or off
             if (sliGpsHold.Value > 0d)
             {
-                CommandSender.pa(StringTable.ar(1087746831));
+                CommandSender.Send(StringTable.ar(1087746831));
             }
             else
             {
-                CommandSender.pa(StringTable.ar(1087746843));
+                CommandSender.Send(StringTable.ar(1087746843));
             }
         }
         else if (mSender == StringTable.ar(1087749548) || mSender == StringTable.ar(1087746920))
@@ -1400,16 +1400,16 @@ public sealed class FlightDisplayForm : Form
                 // simulator.
                 if (instrumentSide == StringTable.ar(1087744319))
                 {
-                    CommandSender.pa(StringTable.ar(1087746984) + source);
+                    CommandSender.Send(StringTable.ar(1087746984) + source);
                 }
                 else
                 {
-                    CommandSender.pa(StringTable.ar(1087746996) + source);
+                    CommandSender.Send(StringTable.ar(1087746996) + source);
                 }
             }
             else
             {
-                CommandSender.pa(StringTable.ar(1087746946));
+                CommandSender.Send(StringTable.ar(1087746946));
             }
         }
         else if (mSender == StringTable.ar(1087749580) || mSender == StringTable.ar(1087746962))
@@ -1520,14 +1520,14 @@ public sealed class FlightDisplayForm : Form
                 if (instrumentSide == StringTable.ar(1087744319))
                 {
                     if (simulatorName == StringTable.ar(1087746907))
-                    { DataSender.ah(StringTable.ar(1087746069) + sliHeadingBug.Value.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746069) + sliHeadingBug.Value.ToString()); }
                     else
-                    { CommandSender.pa(StringTable.ar(1087746144)); }
+                    { CommandSender.Send(StringTable.ar(1087746144)); }
                 }
                 else if (simulatorName == StringTable.ar(1087746907))
-                { DataSender.ah(StringTable.ar(1087746157) + sliHeadingBug.Value.ToString()); }
+                { DataSender.Send(StringTable.ar(1087746157) + sliHeadingBug.Value.ToString()); }
                 else
-                { CommandSender.pa(StringTable.ar(1087746170)); }
+                { CommandSender.Send(StringTable.ar(1087746170)); }
             }
             else if (sliRightKnobMode.Value == 1d && sliRightKnobActive.Value == 1d)
             {
@@ -1549,12 +1549,12 @@ public sealed class FlightDisplayForm : Form
                 if (simulatorName == StringTable.ar(1087746907))
                 {
                     if (altitudeUnits == StringTable.ar(1087744087))
-                    { DataSender.ah(StringTable.ar(1087746121) + sliSelectedAltitude.Value.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746121) + sliSelectedAltitude.Value.ToString()); }
                     else
-                    { DataSender.ah(StringTable.ar(1087746121) + Conv.MtoFT(sliSelectedAltitude.Value).ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746121) + Conv.MtoFT(sliSelectedAltitude.Value).ToString()); }
                 }
                 else
-                { CommandSender.pa(StringTable.ar(1087746133)); }
+                { CommandSender.Send(StringTable.ar(1087746133)); }
             }
             else if (sliRightKnobMode.Value == 2d && sliRightKnobActive.Value == 1d)
             {
@@ -1571,9 +1571,9 @@ public sealed class FlightDisplayForm : Form
                     sliBaro.Value = sliBaro.Value - 0.01f;
                 }
                 if (instrumentSide == StringTable.ar(1087744319))
-                { CommandSender.pa(StringTable.ar(1087746211)); }
+                { CommandSender.Send(StringTable.ar(1087746211)); }
                 else
-                { CommandSender.pa(StringTable.ar(1087746225)); }
+                { CommandSender.Send(StringTable.ar(1087746225)); }
             }
             idleTicks = 0;
         }
@@ -1600,14 +1600,14 @@ public sealed class FlightDisplayForm : Form
                 if (instrumentSide == StringTable.ar(1087744319))
                 {
                     if (simulatorName == StringTable.ar(1087746907))
-                    { DataSender.ah(StringTable.ar(1087746069) + sliHeadingBug.Value.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746069) + sliHeadingBug.Value.ToString()); }
                     else
-                    { CommandSender.pa(StringTable.ar(1087746177)); }
+                    { CommandSender.Send(StringTable.ar(1087746177)); }
                 }
                 else if (simulatorName == StringTable.ar(1087746907))
-                { DataSender.ah(StringTable.ar(1087746157) + sliHeadingBug.Value.ToString()); }
+                { DataSender.Send(StringTable.ar(1087746157) + sliHeadingBug.Value.ToString()); }
                 else
-                { CommandSender.pa(StringTable.ar(1087746190)); }
+                { CommandSender.Send(StringTable.ar(1087746190)); }
             }
             else if (sliRightKnobMode.Value == 1d && sliRightKnobActive.Value == 1d)
             {
@@ -1628,12 +1628,12 @@ public sealed class FlightDisplayForm : Form
                 if (simulatorName == StringTable.ar(1087746907))
                 {
                     if (altitudeUnits == StringTable.ar(1087744087))
-                    { DataSender.ah(StringTable.ar(1087746121) + sliSelectedAltitude.Value.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746121) + sliSelectedAltitude.Value.ToString()); }
                     else
-                    { DataSender.ah(StringTable.ar(1087746121) + Conv.MtoFT(sliSelectedAltitude.Value).ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746121) + Conv.MtoFT(sliSelectedAltitude.Value).ToString()); }
                 }
                 else
-                { CommandSender.pa(StringTable.ar(1087746205)); }
+                { CommandSender.Send(StringTable.ar(1087746205)); }
             }
             else if (sliRightKnobMode.Value == 2d && sliRightKnobActive.Value == 1d)
             {
@@ -1648,9 +1648,9 @@ public sealed class FlightDisplayForm : Form
                     sliBaro.Value = sliBaro.Value + 0.01;
                 }
                 if (instrumentSide == StringTable.ar(1087744319))
-                { CommandSender.pa(StringTable.ar(1087746283)); }
+                { CommandSender.Send(StringTable.ar(1087746283)); }
                 else
-                { CommandSender.pa(StringTable.ar(1087746297)); }
+                { CommandSender.Send(StringTable.ar(1087746297)); }
             }
             idleTicks = 0;
         }
@@ -1675,14 +1675,14 @@ public sealed class FlightDisplayForm : Form
                 if (instrumentSide == StringTable.ar(1087744319))
                 {
                     if (simulatorName == StringTable.ar(1087746907))
-                    { DataSender.ah(StringTable.ar(1087746259) + sliCourse.Value.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746259) + sliCourse.Value.ToString()); }
                     else
-                    { CommandSender.pa(StringTable.ar(1087746270)); }
+                    { CommandSender.Send(StringTable.ar(1087746270)); }
                 }
                 else if (simulatorName == StringTable.ar(1087746907))
-                { DataSender.ah(StringTable.ar(1087746347) + sliCourse.Value.ToString()); }
+                { DataSender.Send(StringTable.ar(1087746347) + sliCourse.Value.ToString()); }
                 else
-                { CommandSender.pa(StringTable.ar(1087746360)); }
+                { CommandSender.Send(StringTable.ar(1087746360)); }
             }
             else if (sliLeftKnobMode.Value == 1d && sliLeftKnobActive.Value == 1d)
             {
@@ -1708,12 +1708,12 @@ public sealed class FlightDisplayForm : Form
                 if (simulatorName == StringTable.ar(1087746907))
                 {
                     if (speedUnits == StringTable.ar(1087744768))
-                    { DataSender.ah(StringTable.ar(1087746311) + sliSelectedAirspeed.Value.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746311) + sliSelectedAirspeed.Value.ToString()); }
                     else
-                    { DataSender.ah(StringTable.ar(1087746311) + Conv.KPHtoKNOTS(sliSelectedAirspeed.Value).ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746311) + Conv.KPHtoKNOTS(sliSelectedAirspeed.Value).ToString()); }
                 }
                 else
-                { CommandSender.pa(StringTable.ar(1087746323)); }
+                { CommandSender.Send(StringTable.ar(1087746323)); }
             }
             idleTicks = 0;
         }
@@ -1738,14 +1738,14 @@ public sealed class FlightDisplayForm : Form
                 if (instrumentSide == StringTable.ar(1087744319))
                 {
                     if (simulatorName == StringTable.ar(1087746907))
-                    { DataSender.ah(StringTable.ar(1087746259) + sliCourse.Value.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746259) + sliCourse.Value.ToString()); }
                     else
-                    { CommandSender.pa(StringTable.ar(1087746401)); }
+                    { CommandSender.Send(StringTable.ar(1087746401)); }
                 }
                 else if (simulatorName == StringTable.ar(1087746907))
-                { DataSender.ah(StringTable.ar(1087746347) + sliCourse.Value.ToString()); }
+                { DataSender.Send(StringTable.ar(1087746347) + sliCourse.Value.ToString()); }
                 else
-                { CommandSender.pa(StringTable.ar(1087746414)); }
+                { CommandSender.Send(StringTable.ar(1087746414)); }
             }
             else if (sliLeftKnobMode.Value == 1d && sliLeftKnobActive.Value == 1d)
             {
@@ -1766,12 +1766,12 @@ public sealed class FlightDisplayForm : Form
                 if (simulatorName == StringTable.ar(1087746907))
                 {
                     if (speedUnits == StringTable.ar(1087744768))
-                    { DataSender.ah(StringTable.ar(1087746311) + sliSelectedAirspeed.Value.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746311) + sliSelectedAirspeed.Value.ToString()); }
                     else
-                    { DataSender.ah(StringTable.ar(1087746311) + Conv.KPHtoKNOTS(sliSelectedAirspeed.Value).ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746311) + Conv.KPHtoKNOTS(sliSelectedAirspeed.Value).ToString()); }
                 }
                 else
-                { CommandSender.pa(StringTable.ar(1087746429)); }
+                { CommandSender.Send(StringTable.ar(1087746429)); }
             }
             idleTicks = 0;
         }
@@ -2688,14 +2688,14 @@ public sealed class FlightDisplayForm : Form
                 if (instrumentSide == StringTable.ar(1087744319))
                 {
                     if (simulatorName == StringTable.ar(1087746907))
-                    { DataSender.ah(StringTable.ar(1087746259) + bearing.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746259) + bearing.ToString()); }
                     else
-                    { CommandSender.pa(StringTable.ar(1087746259) + bearing.ToString()); }
+                    { CommandSender.Send(StringTable.ar(1087746259) + bearing.ToString()); }
                 }
                 else if (simulatorName == StringTable.ar(1087746907))
-                { DataSender.ah(StringTable.ar(1087746347) + bearing.ToString()); }
+                { DataSender.Send(StringTable.ar(1087746347) + bearing.ToString()); }
                 else
-                { CommandSender.pa(StringTable.ar(1087746347) + bearing.ToString()); }
+                { CommandSender.Send(StringTable.ar(1087746347) + bearing.ToString()); }
             }
             else if (sliLeftKnobMode.Value == 1d && sliLeftKnobActive.Value == 1d)
             {
@@ -2706,19 +2706,19 @@ public sealed class FlightDisplayForm : Form
                 if (speedUnits == StringTable.ar(1087744768))
                 {
                     if (simulatorName == StringTable.ar(1087746907))
-                    { DataSender.ah(StringTable.ar(1087746311) + airspeed.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746311) + airspeed.ToString()); }
                     else
-                    { CommandSender.pa(StringTable.ar(1087746311) + airspeed.ToString()); }
+                    { CommandSender.Send(StringTable.ar(1087746311) + airspeed.ToString()); }
                 }
                 else if (simulatorName == StringTable.ar(1087746907))
                 {
                     converted = Conv.KPHtoKNOTS(airspeed);
-                    DataSender.ah(StringTable.ar(1087746311) + converted.ToString());
+                    DataSender.Send(StringTable.ar(1087746311) + converted.ToString());
                 }
                 else
                 {
                     converted = Conv.KPHtoKNOTS(airspeed);
-                    CommandSender.pa(StringTable.ar(1087746311) + converted.ToString());
+                    CommandSender.Send(StringTable.ar(1087746311) + converted.ToString());
                 }
             }
         }
@@ -2731,14 +2731,14 @@ public sealed class FlightDisplayForm : Form
                 if (instrumentSide == StringTable.ar(1087744319))
                 {
                     if (simulatorName == StringTable.ar(1087746907))
-                    { DataSender.ah(StringTable.ar(1087746069) + heading.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746069) + heading.ToString()); }
                     else
-                    { CommandSender.pa(StringTable.ar(1087746069) + heading.ToString()); }
+                    { CommandSender.Send(StringTable.ar(1087746069) + heading.ToString()); }
                 }
                 else if (simulatorName == StringTable.ar(1087746907))
-                { DataSender.ah(StringTable.ar(1087746157) + heading.ToString()); }
+                { DataSender.Send(StringTable.ar(1087746157) + heading.ToString()); }
                 else
-                { CommandSender.pa(StringTable.ar(1087746157) + heading.ToString()); }
+                { CommandSender.Send(StringTable.ar(1087746157) + heading.ToString()); }
             }
             else if (sliRightKnobMode.Value == 1d && sliRightKnobActive.Value == 1d)
             {
@@ -2747,28 +2747,28 @@ public sealed class FlightDisplayForm : Form
                 if (altitudeUnits == StringTable.ar(1087744087))
                 {
                     if (simulatorName == StringTable.ar(1087746907))
-                    { DataSender.ah(StringTable.ar(1087746121) + altitude.ToString()); }
+                    { DataSender.Send(StringTable.ar(1087746121) + altitude.ToString()); }
                     else
-                    { CommandSender.pa(StringTable.ar(1087746121) + altitude.ToString()); }
+                    { CommandSender.Send(StringTable.ar(1087746121) + altitude.ToString()); }
                 }
                 else if (simulatorName == StringTable.ar(1087746907))
                 {
                     converted = Conv.MtoFT(altitude);
-                    DataSender.ah(StringTable.ar(1087746121) + converted.ToString());
+                    DataSender.Send(StringTable.ar(1087746121) + converted.ToString());
                 }
                 else
                 {
                     converted = Conv.MtoFT(altitude);
-                    CommandSender.pa(StringTable.ar(1087746121) + converted.ToString());
+                    CommandSender.Send(StringTable.ar(1087746121) + converted.ToString());
                 }
             }
             else if (sliRightKnobMode.Value == 2d && sliRightKnobActive.Value == 1d)
             {
                 // barometer to standard
                 if (instrumentSide == StringTable.ar(1087744319))
-                { CommandSender.pa(StringTable.ar(1087747966)); }
+                { CommandSender.Send(StringTable.ar(1087747966)); }
                 else
-                { CommandSender.pa(StringTable.ar(1087747919)); }
+                { CommandSender.Send(StringTable.ar(1087747919)); }
             }
         }
     }

@@ -6,16 +6,16 @@ using System.Text;
 public static class CommandSender
 {
     // standalone defaults: loopback and the instruments' default port (the data port is the next one)
-    public static IPAddress rm = IPAddress.Loopback;
-    public static int rl = Utility.InstrumentSettings.interfacePortNumber;
-    public static IPEndPoint rn;
+    public static IPAddress address = IPAddress.Loopback;
+    public static int port = Utility.InstrumentSettings.interfacePortNumber;
+    public static IPEndPoint endPoint;
     private static readonly UdpClient socket = new UdpClient();
 
     // one datagram; UDP, so nothing is thrown when nobody listens
-    public static void ro(string text)
+    public static void Send(string text)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(text);
-        try { socket.Send(bytes, bytes.Length, rn); }
+        try { socket.Send(bytes, bytes.Length, endPoint); }
         catch (SocketException) { }
     }
 }

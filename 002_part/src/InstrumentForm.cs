@@ -278,12 +278,12 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			Utility.ApplicationSettings.iniPathInstrument = Utility.ApplicationSettings.dataFilePath + StringResources.ar(461506675) + Utility.InstrumentSettings.panelName + StringResources.ar(461506637) + Utility.InstrumentSettings.instrumentNumber + StringResources.ar(461506653);
 			CloseToolStripMenuItem.Visible = false;
 			ToolStripSeparator2.Visible = false;
-			CommandSender.rm = IPAddress.Parse(Utility.InstrumentSettings.interfaceIPAddress.Trim());
-			CommandSender.rl = Utility.InstrumentSettings.interfacePortNumber;
-			CommandSender.rn = new IPEndPoint(CommandSender.rm, CommandSender.rl);
-			DataSender.af = IPAddress.Parse(Utility.InstrumentSettings.interfaceIPAddress.Trim());
-			DataSender.ae = Utility.InstrumentSettings.interfacePortNumber + 1;
-			DataSender.ag = new IPEndPoint(DataSender.af, DataSender.ae);
+			CommandSender.address = IPAddress.Parse(Utility.InstrumentSettings.interfaceIPAddress.Trim());
+			CommandSender.port = Utility.InstrumentSettings.interfacePortNumber;
+			CommandSender.endPoint = new IPEndPoint(CommandSender.address, CommandSender.port);
+			DataSender.address = IPAddress.Parse(Utility.InstrumentSettings.interfaceIPAddress.Trim());
+			DataSender.port = Utility.InstrumentSettings.interfacePortNumber + 1;
+			DataSender.endPoint = new IPEndPoint(DataSender.address, DataSender.port);
 			
 			// IP Provided, lock Instrument
 			if (Utility.InstrumentSettings.lockInstrument) {
@@ -294,8 +294,8 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			Utility.ApplicationSettings.iniPathInstrument = Utility.ApplicationSettings.dataFilePath + StringResources.ar(461506730);
 			// Without arguments, both endpoints use the default command address and port already
 			// held by CommandSender.
-			CommandSender.rn = new IPEndPoint(CommandSender.rm, CommandSender.rl);
-			DataSender.ag = new IPEndPoint(CommandSender.rm, CommandSender.rl + 1);
+			CommandSender.endPoint = new IPEndPoint(CommandSender.address, CommandSender.port);
+			DataSender.endPoint = new IPEndPoint(CommandSender.address, CommandSender.port + 1);
 		}
 		
 		// Without a licence, the instrument display is hidden after 600000 ms, which is 10
@@ -1724,10 +1724,10 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						barometerSlider.Value = barometerSlider.Value - 0.01f;
 					}
 					if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
-						CommandSender.ro(StringResources.ar(461505577));
+						CommandSender.Send(StringResources.ar(461505577));
 						return;
 					}
-					CommandSender.ro(StringResources.ar(461505595));
+					CommandSender.Send(StringResources.ar(461505595));
 					return;
 				}
 				if (page == StringResources.ar(461509772) && !pfdMenuOpen && !hsiMenuOpen && !brightnessMenuOpen) {
@@ -1744,17 +1744,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 					}
 					if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 						if (simulator == StringResources.ar(461505547)) {
-							DataSender.ah(StringResources.ar(461505542) + hsiHeadingBugSlider.Value.ToString());
+							DataSender.Send(StringResources.ar(461505542) + hsiHeadingBugSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505555));
+						CommandSender.Send(StringResources.ar(461505555));
 						return;
 					}
 					if (simulator == StringResources.ar(461505547)) {
-						DataSender.ah(StringResources.ar(461505646) + hsiHeadingBugSlider.Value.ToString());
+						DataSender.Send(StringResources.ar(461505646) + hsiHeadingBugSlider.Value.ToString());
 						return;
 					}
-					CommandSender.ro(StringResources.ar(461505657));
+					CommandSender.Send(StringResources.ar(461505657));
 					return;
 				}
 				if (pfdMenuOpen && activeMenu != string.Empty) {
@@ -1772,17 +1772,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						}
 						if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505542) + headingMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505542) + headingMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505555));
+							CommandSender.Send(StringResources.ar(461505555));
 							return;
 						}
 						if (simulator == StringResources.ar(461505547)) {
-							DataSender.ah(StringResources.ar(461505646) + headingMenuSlider.Value.ToString());
+							DataSender.Send(StringResources.ar(461505646) + headingMenuSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505657));
+						CommandSender.Send(StringResources.ar(461505657));
 						return;
 					}
 					if (activeMenu == StringResources.ar(461505970)) {
@@ -1799,17 +1799,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						}
 						if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505542) + trackMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505542) + trackMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505555));
+							CommandSender.Send(StringResources.ar(461505555));
 							return;
 						}
 						if (simulator == StringResources.ar(461505547)) {
-							DataSender.ah(StringResources.ar(461505646) + trackMenuSlider.Value.ToString());
+							DataSender.Send(StringResources.ar(461505646) + trackMenuSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505657));
+						CommandSender.Send(StringResources.ar(461505657));
 						return;
 					}
 					if (activeMenu == StringResources.ar(461505989)) {
@@ -1824,19 +1824,19 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						}
 						if (simulator == StringResources.ar(461505547)) {
 							if (altitudeUnit == StringResources.ar(461511616)) {
-								DataSender.ah(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
 								return;
 							}
 							// With a non-default altitude unit, the menu value passes through
 							// FTtoM before it is sent.
-							DataSender.ah(StringResources.ar(461505610) + Utility.Conv.FTtoM(altitudeMenuSlider.Value).ToString());
+							DataSender.Send(StringResources.ar(461505610) + Utility.Conv.FTtoM(altitudeMenuSlider.Value).ToString());
 							return;
 						}
 						if (altitudeUnit == StringResources.ar(461511616)) {
-							CommandSender.ro(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
+							CommandSender.Send(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505610) + Utility.Conv.FTtoM(altitudeMenuSlider.Value).ToString());
+						CommandSender.Send(StringResources.ar(461505610) + Utility.Conv.FTtoM(altitudeMenuSlider.Value).ToString());
 						return;
 					}
 				}
@@ -1865,17 +1865,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 							}
 							if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 								if (simulator == StringResources.ar(461505547)) {
-									DataSender.ah(StringResources.ar(461505542) + headingMenuSlider.Value.ToString());
+									DataSender.Send(StringResources.ar(461505542) + headingMenuSlider.Value.ToString());
 									return;
 								}
-								CommandSender.ro(StringResources.ar(461505555));
+								CommandSender.Send(StringResources.ar(461505555));
 								return;
 							}
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505646) + headingMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505646) + headingMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505657));
+							CommandSender.Send(StringResources.ar(461505657));
 							return;
 						}
 						if (activeMenu == StringResources.ar(461506003)) {
@@ -1889,17 +1889,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 							}
 							if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 								if (simulator == StringResources.ar(461505547)) {
-									DataSender.ah(StringResources.ar(461505606) + courseMenuSlider.Value.ToString());
+									DataSender.Send(StringResources.ar(461505606) + courseMenuSlider.Value.ToString());
 									return;
 								}
-								CommandSender.ro(StringResources.ar(461505619));
+								CommandSender.Send(StringResources.ar(461505619));
 								return;
 							}
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505710) + courseMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505710) + courseMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505721));
+							CommandSender.Send(StringResources.ar(461505721));
 							return;
 						}
 					}
@@ -1937,10 +1937,10 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						barometerSlider.Value = barometerSlider.Value + 0.01;
 					}
 					if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
-						CommandSender.ro(StringResources.ar(461505674));
+						CommandSender.Send(StringResources.ar(461505674));
 						return;
 					}
-					CommandSender.ro(StringResources.ar(461505668));
+					CommandSender.Send(StringResources.ar(461505668));
 					return;
 				}
 				if (page == StringResources.ar(461509772) && !pfdMenuOpen && !hsiMenuOpen && !brightnessMenuOpen) {
@@ -1953,17 +1953,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 					}
 					if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 						if (simulator == StringResources.ar(461505547)) {
-							DataSender.ah(StringResources.ar(461505542) + hsiHeadingBugSlider.Value.ToString());
+							DataSender.Send(StringResources.ar(461505542) + hsiHeadingBugSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505684));
+						CommandSender.Send(StringResources.ar(461505684));
 						return;
 					}
 					if (simulator == StringResources.ar(461505547)) {
-						DataSender.ah(StringResources.ar(461505646) + hsiHeadingBugSlider.Value.ToString());
+						DataSender.Send(StringResources.ar(461505646) + hsiHeadingBugSlider.Value.ToString());
 						return;
 					}
-					CommandSender.ro(StringResources.ar(461505767));
+					CommandSender.Send(StringResources.ar(461505767));
 					return;
 				}
 				if (pfdMenuOpen && activeMenu != string.Empty) {
@@ -1981,17 +1981,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						}
 						if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505542) + headingMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505542) + headingMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505684));
+							CommandSender.Send(StringResources.ar(461505684));
 							return;
 						}
 						if (simulator == StringResources.ar(461505547)) {
-							DataSender.ah(StringResources.ar(461505646) + headingMenuSlider.Value.ToString());
+							DataSender.Send(StringResources.ar(461505646) + headingMenuSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505767));
+						CommandSender.Send(StringResources.ar(461505767));
 						return;
 					}
 					if (activeMenu == StringResources.ar(461505970)) {
@@ -2008,17 +2008,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						}
 						if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505542) + trackMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505542) + trackMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505684));
+							CommandSender.Send(StringResources.ar(461505684));
 							return;
 						}
 						if (simulator == StringResources.ar(461505547)) {
-							DataSender.ah(StringResources.ar(461505646) + trackMenuSlider.Value.ToString());
+							DataSender.Send(StringResources.ar(461505646) + trackMenuSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505767));
+						CommandSender.Send(StringResources.ar(461505767));
 						return;
 					}
 					if (activeMenu == StringResources.ar(461505989)) {
@@ -2031,17 +2031,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						}
 						if (simulator == StringResources.ar(461505547)) {
 							if (altitudeUnit == StringResources.ar(461511616)) {
-								DataSender.ah(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
 								return;
 							}
-							DataSender.ah(StringResources.ar(461505610) + Utility.Conv.FTtoM(altitudeMenuSlider.Value).ToString());
+							DataSender.Send(StringResources.ar(461505610) + Utility.Conv.FTtoM(altitudeMenuSlider.Value).ToString());
 							return;
 						}
 						if (altitudeUnit == StringResources.ar(461511616)) {
-							CommandSender.ro(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
+							CommandSender.Send(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505610) + Utility.Conv.FTtoM(altitudeMenuSlider.Value).ToString());
+						CommandSender.Send(StringResources.ar(461505610) + Utility.Conv.FTtoM(altitudeMenuSlider.Value).ToString());
 						return;
 					}
 					if (activeMenu == StringResources.ar(461506003)) {
@@ -2056,17 +2056,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 						}
 						if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505606) + courseMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505606) + courseMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505776));
+							CommandSender.Send(StringResources.ar(461505776));
 							return;
 						}
 						if (simulator == StringResources.ar(461505547)) {
-							DataSender.ah(StringResources.ar(461505710) + courseMenuSlider.Value.ToString());
+							DataSender.Send(StringResources.ar(461505710) + courseMenuSlider.Value.ToString());
 							return;
 						}
-						CommandSender.ro(StringResources.ar(461505731));
+						CommandSender.Send(StringResources.ar(461505731));
 						return;
 					}
 				}
@@ -2094,17 +2094,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 							}
 							if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 								if (simulator == StringResources.ar(461505547)) {
-									DataSender.ah(StringResources.ar(461505542) + headingMenuSlider.Value.ToString());
+									DataSender.Send(StringResources.ar(461505542) + headingMenuSlider.Value.ToString());
 									return;
 								}
-								CommandSender.ro(StringResources.ar(461505684));
+								CommandSender.Send(StringResources.ar(461505684));
 								return;
 							}
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505646) + headingMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505646) + headingMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505767));
+							CommandSender.Send(StringResources.ar(461505767));
 							return;
 						}
 						if (activeMenu == StringResources.ar(461505970)) {
@@ -2121,17 +2121,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 							}
 							if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 								if (simulator == StringResources.ar(461505547)) {
-									DataSender.ah(StringResources.ar(461505542) + trackMenuSlider.Value.ToString());
+									DataSender.Send(StringResources.ar(461505542) + trackMenuSlider.Value.ToString());
 									return;
 								}
-								CommandSender.ro(StringResources.ar(461505684));
+								CommandSender.Send(StringResources.ar(461505684));
 								return;
 							}
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505646) + trackMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505646) + trackMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505767));
+							CommandSender.Send(StringResources.ar(461505767));
 							return;
 						}
 						if (activeMenu == StringResources.ar(461505989)) {
@@ -2143,10 +2143,10 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 								altitudeMenuSlider.Value = altitudeMenuSlider.Value + altitudeIncrement;
 							}
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505610) + altitudeMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505756));
+							CommandSender.Send(StringResources.ar(461505756));
 							return;
 						}
 						if (activeMenu == StringResources.ar(461506003)) {
@@ -2160,17 +2160,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 							}
 							if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 								if (simulator == StringResources.ar(461505547)) {
-									DataSender.ah(StringResources.ar(461505606) + courseMenuSlider.Value.ToString());
+									DataSender.Send(StringResources.ar(461505606) + courseMenuSlider.Value.ToString());
 									return;
 								}
-								CommandSender.ro(StringResources.ar(461505776));
+								CommandSender.Send(StringResources.ar(461505776));
 								return;
 							}
 							if (simulator == StringResources.ar(461505547)) {
-								DataSender.ah(StringResources.ar(461505710) + courseMenuSlider.Value.ToString());
+								DataSender.Send(StringResources.ar(461505710) + courseMenuSlider.Value.ToString());
 								return;
 							}
-							CommandSender.ro(StringResources.ar(461505731));
+							CommandSender.Send(StringResources.ar(461505731));
 							return;
 						}
 					}
@@ -3359,17 +3359,17 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			trackMenuSlider.Value = headingBugSlider.Value;
 			if (position == StringResources.ar(461511995) || position == StringResources.ar(461512182)) {
 				if (simulator == StringResources.ar(461505547)) {
-					DataSender.ah(StringResources.ar(461505542) + headingBugSlider.Value.ToString());
+					DataSender.Send(StringResources.ar(461505542) + headingBugSlider.Value.ToString());
 				}
 				else {
-					CommandSender.ro(StringResources.ar(461505542) + headingBugSlider.Value.ToString());
+					CommandSender.Send(StringResources.ar(461505542) + headingBugSlider.Value.ToString());
 				}
 			}
 			else if (simulator == StringResources.ar(461505547)) {
-				DataSender.ah(StringResources.ar(461505646) + headingBugSlider.Value.ToString());
+				DataSender.Send(StringResources.ar(461505646) + headingBugSlider.Value.ToString());
 			}
 			else {
-				CommandSender.ro(StringResources.ar(461505646) + headingBugSlider.Value.ToString());
+				CommandSender.Send(StringResources.ar(461505646) + headingBugSlider.Value.ToString());
 			}
 			selectingHeading = false;
 		}
