@@ -19,7 +19,7 @@ public sealed class FlightDisplayForm : Form
     public static extern bool ReleaseCapture();
 
     // host command line argument to reference for the instrument properties in the ini
-    public string[] commandLineArgs = System.Environment.GetCommandLineArgs();
+    public string[] commandLineArgs = Environment.GetCommandLineArgs();
     // system variables
     private double zoomFactor = 1.0;
     private bool instrumentLocked;
@@ -155,24 +155,24 @@ public sealed class FlightDisplayForm : Form
 
     // colors
     SolidFill magenta = new SolidFill(System.Drawing.Color.Magenta);
-    SolidFill blue = new SolidFill(System.Drawing.Color.Cyan);
+    SolidFill cyan = new SolidFill(System.Drawing.Color.Cyan);
     SimpleStroke magentaStrk = new SimpleStroke(LineStyle.Solid, System.Drawing.Color.Magenta, 4d);
-    SimpleStroke blueStrk = new SimpleStroke(LineStyle.Solid, System.Drawing.Color.Cyan, 4d);
+    SimpleStroke cyanStrk = new SimpleStroke(LineStyle.Solid, System.Drawing.Color.Cyan, 4d);
 
     private System.ComponentModel.IContainer components;
-    private System.Windows.Forms.Timer tmrUpdate;
+    private Timer tmrUpdate;
     private PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget indicatorWidget;
-    private System.Windows.Forms.Timer tmrReadValues;
+    private Timer tmrReadValues;
     private ContextMenuStrip contextMenuStrip1;
-    private ToolStripMenuItem toolShowHelp;
+    private ToolStripMenuItem toolShowSettings;
     private ToolStripMenuItem toolLockInstrument;
     private ToolStripMenuItem toolShowBezel;
     private ToolStripSeparator toolStripSeparator2;
     private ToolStripMenuItem toolResetZoom;
     private ToolStripSeparator toolStripSeparator1;
     private ToolStripMenuItem toolCloseInstrument;
-    private System.Windows.Forms.Timer tmrClearPress;
-    private System.Windows.Forms.Timer tmrALTPress;
+    private Timer tmrClearPress;
+    private Timer tmrALTPress;
 
     public FlightDisplayForm()
     {
@@ -194,17 +194,17 @@ public sealed class FlightDisplayForm : Form
             toolStripSeparator1.Visible = false;
 
             // get the interface IP address
-            CommandSender.address = System.Net.IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
+            CommandSender.address = IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
             // get the port number
             CommandSender.port = InstrumentSettings.interfacePortNumber;
             // build IP endpoint for and open a datagram socket
-            CommandSender.endPoint = new System.Net.IPEndPoint(CommandSender.address, CommandSender.port);
+            CommandSender.endPoint = new IPEndPoint(CommandSender.address, CommandSender.port);
             // get the interface IP address
-            DataSender.address = System.Net.IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
+            DataSender.address = IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
             // port is +1 from the first socket for Panel to Panel communications
             DataSender.port = InstrumentSettings.interfacePortNumber + 1;
             // build IP endpoint for and open a datagram socket
-            DataSender.endPoint = new System.Net.IPEndPoint(DataSender.address, DataSender.port);
+            DataSender.endPoint = new IPEndPoint(DataSender.address, DataSender.port);
             #endregion
 
             // "launched by host simulator" indicates the instrument has been locked; hide context menu
@@ -220,10 +220,10 @@ public sealed class FlightDisplayForm : Form
             // ini file is in the root directory
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + StringTable.ar(1087743698);
             // when launched as a standalone, use the default ip address and port
-            CommandSender.endPoint = new System.Net.IPEndPoint(CommandSender.address, CommandSender.port);
+            CommandSender.endPoint = new IPEndPoint(CommandSender.address, CommandSender.port);
             // When run standalone, the endpoints use the values already held in CommandSender, and
             // data again uses the next port.
-            DataSender.endPoint = new System.Net.IPEndPoint(CommandSender.address, CommandSender.port + 1);
+            DataSender.endPoint = new IPEndPoint(CommandSender.address, CommandSender.port + 1);
         }
 
         #region "demo settings"
@@ -249,7 +249,7 @@ public sealed class FlightDisplayForm : Form
     }
 
     // zoom with the mouse wheel
-    private void indicatorWidget_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void indicatorWidget_MouseWheel(object sender, MouseEventArgs e)
     {
         if (!this.instrumentLocked)
         {
@@ -267,7 +267,7 @@ public sealed class FlightDisplayForm : Form
     private void SetZoomFactor(double factor)
     {
         // The base size is 380 by 740 pixels. Example: zoom 1.5 gives 570 by 1110.
-        this.Size = new System.Drawing.Size((int)Math.Round((double)(380 * factor)), (int)Math.Round((double)(740 * factor)));
+        this.Size = new System.Drawing.Size((int)Math.Round(380 * factor), (int)Math.Round(740 * factor));
         this.indicatorWidget.Size = this.Size;
         this.indicatorWidget.ZoomScale = factor;
     }
@@ -313,9 +313,9 @@ public sealed class FlightDisplayForm : Form
                 screenNum = 0;
             }
 
-            Screen screenTwo = Screen.AllScreens[screenNum];
-            int X = screenTwo.Bounds.X;
-            int Y = screenTwo.Bounds.Y;
+            Screen savedScreen = Screen.AllScreens[screenNum];
+            int X = savedScreen.Bounds.X;
+            int Y = savedScreen.Bounds.Y;
 
             // get the location of the instrument
             int left = Int32.Parse(IniFiles.ReadInstrumentIni(StringTable.ar(1087743788), StringTable.ar(1087743753))) + X;
@@ -344,7 +344,7 @@ public sealed class FlightDisplayForm : Form
     }
 
     // captured when the instrument is loaded
-    private void FlightDisplayForm_Load(System.Object sender, System.EventArgs e)
+    private void FlightDisplayForm_Load(object sender, EventArgs e)
     {
         this.bezel = indicatorWidget.Instrument.GetObject(StringTable.ar(1087743867)) as Group;
 
@@ -633,8 +633,8 @@ public sealed class FlightDisplayForm : Form
         // knobMaximum is the wrap value tested in the knob change handlers. It must match the
         // scale maximum, or a wrap would be read as a large turn the wrong way.
         knobMaximum = steps;
-        scaLeftKnob.Maximum = (double)steps;
-        scaRightKnob.Maximum = (double)steps;
+        scaLeftKnob.Maximum = steps;
+        scaRightKnob.Maximum = steps;
     }
 
     // get ini and instrument setup
@@ -741,8 +741,7 @@ public sealed class FlightDisplayForm : Form
         }
 
         // airspeed tape bands
-        Group speedBands = null;
-        speedBands = indicatorWidget.Instrument.GetObject(StringTable.ar(1087750112)) as Group;
+        Group speedBands = indicatorWidget.Instrument.GetObject(StringTable.ar(1087750112)) as Group;
         Rectangle overspeedBand = indicatorWidget.Instrument.GetObject(StringTable.ar(1087743287)) as Rectangle;
         if (IniFiles.ReadInstrumentIni(StringTable.ar(1087744639), StringTable.ar(1087744024)) != null)
         { showSpeedBands = IniFiles.ReadInstrumentIni(StringTable.ar(1087744639), StringTable.ar(1087744024)) == StringTable.ar(1087744103); }
@@ -822,13 +821,13 @@ public sealed class FlightDisplayForm : Form
         point = speedTapeGuide.EndPoint;
         // The tape guide spans 100 knots. Example: start Y 500 and end Y 100 give 4 pixels per
         // knot.
-        this.pixelsPerKnot = (double)((startY - point.Y) / 100d);
+        this.pixelsPerKnot = (startY - point.Y) / 100d;
         point = speedTapeGuide.StartPoint;
         startY = point.Y;
         point = speedTapeGuide.EndPoint;
         // Half the guide length in pixels. PositionSpeedBands uses it with a 45 pixel offset to
         // find the tape centre that matches the current airspeed.
-        this.tapeHalfHeight = (double)((startY - point.Y) / 2d);
+        this.tapeHalfHeight = (startY - point.Y) / 2d;
         // Band heights are the band's knot span times the pixel scale. Example: flap 41 to 85 at 4
         // px per knot gives 176 px, since the shift by 22 cancels out.
         rectFlapRange.Size = new Vector(10d, (flapRangeHigh - flapRangeLow) * pixelsPerKnot);
@@ -898,16 +897,16 @@ public sealed class FlightDisplayForm : Form
     }
 
     // capture the left mouse button down event
-    private void bnt_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void btn_MouseDown(object sender, MouseEventArgs e)
     {
-        Element b = indicatorWidget.GetElementAt(e.X, e.Y);
+        Element element = indicatorWidget.GetElementAt(e.X, e.Y);
         // Names in this list are bezel controls. A click anywhere else drags the form, unless the
         // instrument is locked.
-        if (b.Name != StringTable.ar(1087750110) && b.Name != StringTable.ar(1087749167) && b.Name != StringTable.ar(1087749122)
-            && b.Name != StringTable.ar(1087749141) && b.Name != StringTable.ar(1087749224) && b.Name != StringTable.ar(1087749184)
-            && b.Name != StringTable.ar(1087749203) && b.Name != StringTable.ar(1087749287) && b.Name != StringTable.ar(1087749308))
+        if (element.Name != StringTable.ar(1087750110) && element.Name != StringTable.ar(1087749167) && element.Name != StringTable.ar(1087749122)
+            && element.Name != StringTable.ar(1087749141) && element.Name != StringTable.ar(1087749224) && element.Name != StringTable.ar(1087749184)
+            && element.Name != StringTable.ar(1087749203) && element.Name != StringTable.ar(1087749287) && element.Name != StringTable.ar(1087749308))
         {
-            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            if (e.Button == MouseButtons.Left)
             {
                 // don't allow movement of instrument
                 if (instrumentLocked)
@@ -927,43 +926,43 @@ public sealed class FlightDisplayForm : Form
         }
         else
         {
-            if (b.Name == StringTable.ar(1087750110))
+            if (element.Name == StringTable.ar(1087750110))
             { this.sbActionButtons(StringTable.ar(1087749266)); }
-            else if (b.Name == StringTable.ar(1087749345))
+            else if (element.Name == StringTable.ar(1087749345))
             { this.sbActionButtons(StringTable.ar(1087749361)); }
-            else if (b.Name == StringTable.ar(1087749313))
+            else if (element.Name == StringTable.ar(1087749313))
             { this.sbActionButtons(StringTable.ar(1087749330)); }
-            else if (b.Name == StringTable.ar(1087749410))
+            else if (element.Name == StringTable.ar(1087749410))
             { this.sbActionButtons(StringTable.ar(1087749426)); }
-            else if (b.Name == StringTable.ar(1087749378))
+            else if (element.Name == StringTable.ar(1087749378))
             { this.sbActionButtons(StringTable.ar(1087749397)); }
-            else if (b.Name == StringTable.ar(1087749478))
+            else if (element.Name == StringTable.ar(1087749478))
             { this.sbActionButtons(StringTable.ar(1087749497)); }
-            else if (b.Name == StringTable.ar(1087749167))
+            else if (element.Name == StringTable.ar(1087749167))
             { this.sbActionButtons(StringTable.ar(1087749450)); }
-            else if (b.Name == StringTable.ar(1087749122))
+            else if (element.Name == StringTable.ar(1087749122))
             { this.sbActionButtons(StringTable.ar(1087749467)); }
-            else if (b.Name == StringTable.ar(1087749141))
+            else if (element.Name == StringTable.ar(1087749141))
             { this.sbActionButtons(StringTable.ar(1087749548)); }
-            else if (b.Name == StringTable.ar(1087749565))
+            else if (element.Name == StringTable.ar(1087749565))
             { this.sbActionButtons(StringTable.ar(1087749523)); }
-            else if (b.Name == StringTable.ar(1087749224))
+            else if (element.Name == StringTable.ar(1087749224))
             { this.sbActionButtons(StringTable.ar(1087749604)); }
-            else if (b.Name == StringTable.ar(1087749621))
+            else if (element.Name == StringTable.ar(1087749621))
             { this.sbActionButtons(StringTable.ar(1087749580)); }
-            else if (b.Name == StringTable.ar(1087749184))
+            else if (element.Name == StringTable.ar(1087749184))
             { this.sbActionButtons(StringTable.ar(1087749597)); }
-            else if (b.Name == StringTable.ar(1087749203))
+            else if (element.Name == StringTable.ar(1087749203))
             { this.sbActionButtons(StringTable.ar(1087746615)); }
-            else if (b.Name == StringTable.ar(1087749287))
+            else if (element.Name == StringTable.ar(1087749287))
             { if (joiLeftKnob.Radius == 125d) { joiLeftKnob.Radius = joiLeftKnob.Radius * 1.3; } }
-            else if (b.Name == StringTable.ar(1087749308) && joiRightKnob.Radius == 125d)
+            else if (element.Name == StringTable.ar(1087749308) && joiRightKnob.Radius == 125d)
             { joiRightKnob.Radius = joiRightKnob.Radius * 1.3; }
         }
     }
 
     // save the settings when another instrument is given focus
-    private void FlightDisplayForm_Deactivate(System.Object sender, System.EventArgs e)
+    private void FlightDisplayForm_Deactivate(object sender, EventArgs e)
     {
         // The settings are saved whenever the form loses focus, so the position after a drag is
         // kept.
@@ -971,7 +970,7 @@ public sealed class FlightDisplayForm : Form
     }
 
     // instrument right-click menu to open the settings dialog
-    private void ShowInstrumentSettings(System.Object sender, System.EventArgs e)
+    private void ShowInstrumentSettings(object sender, EventArgs e)
     {
         InstrumentSettingsForm instrumentSettings = new InstrumentSettingsForm();
         instrumentSettings.ShowDialog();
@@ -1019,18 +1018,18 @@ public sealed class FlightDisplayForm : Form
     }
 
     // dim the display at night
-    private void darkSky(bool show, bool dark)
+    private void darkSky(bool isDark, bool nightMode)
     {
         // Dimming needs both darkness and night mode enabled. Undimming depends only on darkness
         // ending, so turning night mode off does not clear an existing dim.
-        if (show & dark && !this.rectNightDim.Visible)
+        if (isDark & nightMode && !this.rectNightDim.Visible)
         {
             // Black at alpha 100 out of 255 darkens the display without hiding it.
             this.rectNightDim.Fill = new SolidFill(System.Drawing.Color.FromArgb(100, 0, 0, 0));
             this.rectNightDim.Visible = true;
             this.indicatorWidget.Instrument.Recalculate();
         }
-        else if (!show && this.rectNightDim.Visible)
+        else if (!isDark && this.rectNightDim.Visible)
         {
             this.rectNightDim.Visible = false;
             this.indicatorWidget.Instrument.Recalculate();
@@ -1065,19 +1064,19 @@ public sealed class FlightDisplayForm : Form
         // Integer division takes the band's midpoint in whole knots. Its distance from the
         // airspeed, in pixels, is then subtracted from the tape centre. Example: band 19 to 63 at
         // airspeed 0 gives a midpoint of 41, placed 164 px above centre at 4 px per knot.
-        offset = (double)(flapRangeLow + (flapRangeHigh - flapRangeLow) / 2 - airspeed);
+        offset = flapRangeLow + (flapRangeHigh - flapRangeLow) / 2 - airspeed;
         rectFlapRange.Center = new Vector(211d, tapeHalfHeight + 45d - offset * pixelsPerKnot);
-        offset = (double)(normalRangeLow + (normalRangeHigh - normalRangeLow) / 2 - airspeed);
+        offset = normalRangeLow + (normalRangeHigh - normalRangeLow) / 2 - airspeed;
         rectNormalRange.Center = new Vector(206d, tapeHalfHeight + 45d - offset * pixelsPerKnot);
-        offset = (double)(cautionRangeLow + (cautionRangeHigh - cautionRangeLow) / 2 - airspeed);
+        offset = cautionRangeLow + (cautionRangeHigh - cautionRangeLow) / 2 - airspeed;
         rectCautionRange.Center = new Vector(206d, tapeHalfHeight + 45d - offset * pixelsPerKnot);
-        offset = (double)(neverExceedSpeed - airspeed);
+        offset = neverExceedSpeed - airspeed;
         rectNeverExceed.Center = new Vector(206d, tapeHalfHeight + 45d - offset * pixelsPerKnot);
         // A mark speed of 0 or less hides the mark. Unset marks default to 0, become -22 after the
         // shift, and so stay hidden.
         if (speedMark1 > 0)
         {
-            offset = (double)(speedMark1 - airspeed);
+            offset = speedMark1 - airspeed;
             rectSpeedMark1.Center = new Vector(206d, tapeHalfHeight + 45d - offset * pixelsPerKnot);
             rectSpeedMark1.Visible = true;
         }
@@ -1087,7 +1086,7 @@ public sealed class FlightDisplayForm : Form
         }
         if (speedMark2 > 0)
         {
-            offset = (double)(speedMark2 - airspeed);
+            offset = speedMark2 - airspeed;
             rectSpeedMark2.Center = new Vector(206d, tapeHalfHeight + 45d - offset * pixelsPerKnot);
             rectSpeedMark2.Visible = true;
         }
@@ -1104,7 +1103,7 @@ public sealed class FlightDisplayForm : Form
         // The width set here is 15, while ReadIniSettings first sizes the band at 10.
         rectOverspeed.Size = new Vector(15d, (2000 - overspeedCurrent) * pixelsPerKnot);
         // The centre is the midpoint of overspeedCurrent to 2000. Example: 200 gives 1100.
-        offset = (double)(overspeedCurrent + (2000 - overspeedCurrent) / 2 - airspeed);
+        offset = overspeedCurrent + (2000 - overspeedCurrent) / 2 - airspeed;
         rectOverspeed.Center = new Vector(211d, tapeHalfHeight + 45d - offset * pixelsPerKnot);
     }
 
@@ -1266,7 +1265,7 @@ public sealed class FlightDisplayForm : Form
     }
 
     // Zoom 100% Standard Size
-    private void restartClick(System.Object sender, System.EventArgs e)
+    private void ResetZoom(object sender, EventArgs e)
     {
         // Resetting the zoom does not save it, so the saved zoom is written on the next deactivate
         // or zoom change.
@@ -1275,7 +1274,7 @@ public sealed class FlightDisplayForm : Form
     }
 
     // Close the instrument
-    private void CloseInstrument(System.Object sender, System.EventArgs e)
+    private void CloseInstrument(object sender, EventArgs e)
     {
         this.Close();
     }
@@ -1793,10 +1792,10 @@ public sealed class FlightDisplayForm : Form
         }
         else if (mode == 0d && active == 0d)
         {
-            lblCourse1.Fill = blue;
-            lblCourse2.Fill = blue;
-            cirCourse1.Stroke = blueStrk;
-            cirCourse2.Stroke = blueStrk;
+            lblCourse1.Fill = cyan;
+            lblCourse2.Fill = cyan;
+            cirCourse1.Stroke = cyanStrk;
+            cirCourse2.Stroke = cyanStrk;
         }
         else if (mode == 1d && active == 1d)
         {
@@ -1807,10 +1806,10 @@ public sealed class FlightDisplayForm : Form
         }
         else if (mode == 1d && active == 0d)
         {
-            lblSpdBug1.Fill = blue;
-            lblSpdBug2.Fill = blue;
-            needleSpdBug1.Fill = blue;
-            needleSpdBug2.Fill = blue;
+            lblSpdBug1.Fill = cyan;
+            lblSpdBug2.Fill = cyan;
+            needleSpdBug1.Fill = cyan;
+            needleSpdBug2.Fill = cyan;
         }
         indicatorWidget.Instrument.Recalculate();
     }
@@ -1835,16 +1834,16 @@ public sealed class FlightDisplayForm : Form
         }
         else if (mode == 0d && active == 0d)
         {
-            lblHeading1.Fill = blue;
-            lblHeading2.Fill = blue;
-            needleHdgBug1.Fill = blue;
-            needleHdgBug2.Fill = blue;
-            needleHdgBug3.Fill = blue;
-            needleHdgBug4.Fill = blue;
+            lblHeading1.Fill = cyan;
+            lblHeading2.Fill = cyan;
+            needleHdgBug1.Fill = cyan;
+            needleHdgBug2.Fill = cyan;
+            needleHdgBug3.Fill = cyan;
+            needleHdgBug4.Fill = cyan;
             lineHdgBug1.Visible = false;
             lineHdgBug2.Visible = false;
-            cirHeading1.Stroke = blueStrk;
-            cirHeading2.Stroke = blueStrk;
+            cirHeading1.Stroke = cyanStrk;
+            cirHeading2.Stroke = cyanStrk;
         }
         else if (mode == 1d && active == 1d)
         {
@@ -1854,9 +1853,9 @@ public sealed class FlightDisplayForm : Form
         }
         else if (mode == 1d && active == 0d)
         {
-            lblAltBug.Fill = blue;
-            needleAltBug2.Fill = blue;
-            needleAltBug1.Fill = blue;
+            lblAltBug.Fill = cyan;
+            needleAltBug2.Fill = cyan;
+            needleAltBug1.Fill = cyan;
         }
         else if (mode == 2d && active == 1d)
         {
@@ -1867,8 +1866,8 @@ public sealed class FlightDisplayForm : Form
         }
         else if (mode == 2d && active == 0d)
         {
-            lblBaro1.Fill = blue;
-            lblBaro2.Fill = blue;
+            lblBaro1.Fill = cyan;
+            lblBaro2.Fill = cyan;
             sliBaroActive.Value = 0d;
         }
         indicatorWidget.Instrument.Recalculate();
@@ -1904,7 +1903,7 @@ public sealed class FlightDisplayForm : Form
     }
 
     // read from the memory map
-    private void sbReadAerodata(object sendr, EventArgs e)
+    private void sbReadAerodata(object sender, EventArgs e)
     {
         double newValue, currentValue, converted;
         string fdMode;
@@ -2571,7 +2570,7 @@ public sealed class FlightDisplayForm : Form
     }
 
     // save the bezel setting
-    private void SaveBezelSetting(object mysender, EventArgs e)
+    private void SaveBezelSetting(object sender, EventArgs e)
     {
         // The menu text names the next action. When checked, the opposite of the current state is
         // written. When unchecked, the section is cleared so InstrumentSettings.showBezel applies
@@ -2790,7 +2789,7 @@ public sealed class FlightDisplayForm : Form
         this.tmrUpdate = new System.Windows.Forms.Timer(this.components);
         this.indicatorWidget = new PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget();
         this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.toolShowHelp = new System.Windows.Forms.ToolStripMenuItem();
+        this.toolShowSettings = new System.Windows.Forms.ToolStripMenuItem();
         this.toolLockInstrument = new System.Windows.Forms.ToolStripMenuItem();
         this.toolShowBezel = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -2822,14 +2821,14 @@ public sealed class FlightDisplayForm : Form
         this.indicatorWidget.Size = new System.Drawing.Size(380, 740);
         this.indicatorWidget.TabIndex = 2;
         this.indicatorWidget.KeyDown += new System.Windows.Forms.KeyEventHandler(this.indicatorWidget_KeyDown);
-        this.indicatorWidget.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bnt_MouseDown);
+        this.indicatorWidget.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btn_MouseDown);
         this.indicatorWidget.MouseUp += new System.Windows.Forms.MouseEventHandler(this.switches_MouseUp);
         // 
         // contextMenuStrip1
         // 
         this.contextMenuStrip1.Font = new System.Drawing.Font(StringTable.ar(1087747984), 9F);
         this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolShowHelp,
+            this.toolShowSettings,
             this.toolLockInstrument,
             this.toolShowBezel,
             this.toolStripSeparator2,
@@ -2839,14 +2838,14 @@ public sealed class FlightDisplayForm : Form
         this.contextMenuStrip1.Name = StringTable.ar(1087747999);
         this.contextMenuStrip1.Size = new System.Drawing.Size(186, 126);
         // 
-        // toolShowHelp
+        // toolShowSettings
         // 
-        this.toolShowHelp.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ar(1087748087))));
-        this.toolShowHelp.Name = StringTable.ar(1087748052);
-        this.toolShowHelp.Size = new System.Drawing.Size(185, 22);
-        this.toolShowHelp.Text = StringTable.ar(1087747115);
-        this.toolShowHelp.ToolTipText = StringTable.ar(1087747077);
-        this.toolShowHelp.Click += new System.EventHandler(this.ShowInstrumentSettings);
+        this.toolShowSettings.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ar(1087748087))));
+        this.toolShowSettings.Name = StringTable.ar(1087748052);
+        this.toolShowSettings.Size = new System.Drawing.Size(185, 22);
+        this.toolShowSettings.Text = StringTable.ar(1087747115);
+        this.toolShowSettings.ToolTipText = StringTable.ar(1087747077);
+        this.toolShowSettings.Click += new System.EventHandler(this.ShowInstrumentSettings);
         // 
         // toolLockInstrument
         // 
@@ -2880,7 +2879,7 @@ public sealed class FlightDisplayForm : Form
         this.toolResetZoom.Name = StringTable.ar(1087747428);
         this.toolResetZoom.Size = new System.Drawing.Size(185, 22);
         this.toolResetZoom.Text = StringTable.ar(1087747448);
-        this.toolResetZoom.Click += new System.EventHandler(this.restartClick);
+        this.toolResetZoom.Click += new System.EventHandler(this.ResetZoom);
         // 
         // toolStripSeparator1
         // 
@@ -2932,7 +2931,7 @@ public sealed class FlightDisplayForm : Form
         this.TransparencyKey = System.Drawing.Color.DarkSlateGray;
         this.Deactivate += new System.EventHandler(this.FlightDisplayForm_Deactivate);
         this.Load += new System.EventHandler(this.FlightDisplayForm_Load);
-        this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bnt_MouseDown);
+        this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btn_MouseDown);
         this.contextMenuStrip1.ResumeLayout(false);
         this.ResumeLayout(false);
     }
