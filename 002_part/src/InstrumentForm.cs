@@ -11,7 +11,7 @@ using Vector = PerpetuumSoft.Framework.Drawing.Vector;
 using SolidFill = PerpetuumSoft.Framework.Drawing.SolidFill;
 
 
-public sealed class InstrumentForm : System.Windows.Forms.Form
+public sealed class InstrumentForm : Form
 {
 	[DllImport("user32.dll", EntryPoint = "SendMessage")]
 	public static extern int SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam);
@@ -321,8 +321,7 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 		{
 			// A standard wheel notch gives a Delta of 120, so one notch is 120 / 1000 / 16 =
 			// 0.0075. This matches the keyboard zoom step.
-			double step = e.Delta / 1000d / 16d;
-			zoomScale += step;
+			zoomScale += e.Delta / 1000d / 16d;
 			
 			scaleZoom(zoomScale);
 			
@@ -341,26 +340,19 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 	
 	void setWindowLocationSize()
 	{
-		Screen minScreen = Screen.FromControl(this);
+		Screen thisScreen = Screen.FromControl(this);
 		int screenLeft;
 		int screenTop;
-		
-		Rectangle iBnd;
-		Point myLoc;
 
 		// The position is stored relative to the monitor the form is on, so it survives monitors
 		// being rearranged.
-		int mScreen = Array.IndexOf(Screen.AllScreens, minScreen);
-		iBnd = minScreen.Bounds;
-		screenLeft = iBnd.X;
-		iBnd = minScreen.Bounds;
-		screenTop = iBnd.Y;
-		myLoc = this.Location;
-		int subXPos = myLoc.X - screenLeft;
-		myLoc = this.Location;
-		int subYPos = myLoc.Y - screenTop;
+		int screenIndex = Array.IndexOf(Screen.AllScreens, thisScreen);
+		screenLeft = thisScreen.Bounds.X;
+		screenTop = thisScreen.Bounds.Y;
+		int subXPos = this.Location.X - screenLeft;
+		int subYPos = this.Location.Y - screenTop;
 
-		Utility.IniFiles.WriteInstrumentIni(StringResources.ar(461506750), StringResources.ar(461506703), mScreen.ToString());
+		Utility.IniFiles.WriteInstrumentIni(StringResources.ar(461506750), StringResources.ar(461506703), screenIndex.ToString());
 		Utility.IniFiles.WriteInstrumentIni(StringResources.ar(461506750), StringResources.ar(461506713), subXPos.ToString());
 		Utility.IniFiles.WriteInstrumentIni(StringResources.ar(461506750), StringResources.ar(461511568), subYPos.ToString());
 		Utility.IniFiles.WriteInstrumentIni(StringResources.ar(461506750), StringResources.ar(461506705), LockInstrumentToolStripMenuItem.Checked.ToString());
@@ -666,7 +658,7 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 	private void setKnobSteps(int steps)
 	{
 		knobSteps = steps;
-		knobScale.Maximum = (double)steps;
+		knobScale.Maximum = steps;
 	}
 	
 	/// <summary>
@@ -940,8 +932,8 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 		}
 		// This gives pixels per speed unit, so 100 speed units span the whole guide. For example,
 		// a guide 400 units tall gives a scale of 4 and a half-height of 200.
-		speedTapeScale = (double)((speedTapeGuide.StartPoint.Y - speedTapeGuide.EndPoint.Y) / 100d);
-		speedTapeHalf = (double)((speedTapeGuide.StartPoint.Y - speedTapeGuide.EndPoint.Y) / 2d);
+		speedTapeScale = (speedTapeGuide.StartPoint.Y - speedTapeGuide.EndPoint.Y) / 100d;
+		speedTapeHalf = (speedTapeGuide.StartPoint.Y - speedTapeGuide.EndPoint.Y) / 2d;
 		// Band height is the speed span times the tape scale. With the defaults and scale 4, the
 		// green band covers 128 - 47 = 81 units, which is 324 high.
 		whiteArc.Size = new Vector(10d, (whiteArcEnd - whiteArcStart) * speedTapeScale);
@@ -1101,10 +1093,10 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 		if (element.Name != StringResources.ar(461505802) && element.Name != StringResources.ar(461505816) && element.Name != StringResources.ar(461505903)) {
 			if (e.Button == MouseButtons.Left) {
 				if (lockwin) {
-					System.Windows.Forms.Cursor.Current = Cursors.No;
+					Cursor.Current = Cursors.No;
 					return;
 				}
-				System.Windows.Forms.Cursor.Current = Cursors.Hand;
+				Cursor.Current = Cursors.Hand;
 				// The widget holds the mouse capture from the button press. That capture must be
 				// released first, or the caption-drag message sent next has no effect.
 				ReleaseCapture();
@@ -1300,18 +1292,18 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 		// truncates, so 30..74 has its midpoint at 52. At airspeed 40 the offset is 12 and the
 		// centre sits at speedTapeHalf + 45 - 12 * speedTapeScale. A rising airspeed moves the
 		// bands down the tape.
-		offset = (double)(whiteArcStart + (whiteArcEnd - whiteArcStart) / 2 - airspeed);
+		offset = whiteArcStart + (whiteArcEnd - whiteArcStart) / 2 - airspeed;
 		whiteArc.Center = new Vector(211d, speedTapeHalf + 45d - offset * speedTapeScale);
-		offset = (double)(greenArcStart + (greenArcEnd - greenArcStart) / 2 - airspeed);
+		offset = greenArcStart + (greenArcEnd - greenArcStart) / 2 - airspeed;
 		greenArc.Center = new Vector(206d, speedTapeHalf + 45d - offset * speedTapeScale);
-		offset = (double)(yellowArcStart + (yellowArcEnd - yellowArcStart) / 2 - airspeed);
+		offset = yellowArcStart + (yellowArcEnd - yellowArcStart) / 2 - airspeed;
 		yellowArc.Center = new Vector(206d, speedTapeHalf + 45d - offset * speedTapeScale);
-		offset = (double)(redLineSpeed - airspeed);
+		offset = redLineSpeed - airspeed;
 		redLine.Center = new Vector(206d, speedTapeHalf + 45d - offset * speedTapeScale);
 		// A marker is drawn only when its shifted value is above zero. This is how an unset marker
 		// stays hidden.
 		if (speedMarker1Value > 0) {
-			offset = (double)(speedMarker1Value - airspeed);
+			offset = speedMarker1Value - airspeed;
 			speedMarker1.Center = new Vector(206d, speedTapeHalf + 45d - offset * speedTapeScale);
 			speedMarker1.Visible = true;
 		}
@@ -1319,7 +1311,7 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			speedMarker1.Visible = false;
 		}
 		if (speedMarker2Value > 0) {
-			offset = (double)(speedMarker2Value - airspeed);
+			offset = speedMarker2Value - airspeed;
 			speedMarker2.Center = new Vector(206d, speedTapeHalf + 45d - offset * speedTapeScale);
 			speedMarker2.Visible = true;
 			return;
@@ -1337,7 +1329,7 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 		// The width here is 15, while loadSettings sizes the pole at 10. Any call to this method
 		// leaves it at 15.
 		barberPole.Size = new Vector(15d, (2000 - barberPoleStart) * speedTapeScale);
-		offset = (double)(barberPoleStart + (2000 - barberPoleStart) / 2 - airspeed);
+		offset = barberPoleStart + (2000 - barberPoleStart) / 2 - airspeed;
 		barberPole.Center = new Vector(211d, speedTapeHalf + 45d - offset * speedTapeScale);
 	}
 	
@@ -3325,7 +3317,7 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 	private double batteryPercent(int remaining)
 	{
 		// For example, 9000 remaining of the 18000 capacity gives 50.
-		return (double)remaining / (double)batteryCapacity * 100d;
+		return (double)remaining / batteryCapacity * 100d;
 	}
 	
 	/// <summary>
@@ -3437,7 +3429,7 @@ public sealed class InstrumentForm : System.Windows.Forms.Form
 			pfdPage.Visible = false;
 			return;
 		}
-		shutdownSlider.Value = (double)(45 - shutdownTicks);
+		shutdownSlider.Value = 45 - shutdownTicks;
 	}
 	
 	protected override void Dispose(bool disposing)
