@@ -106,32 +106,32 @@ namespace PerpetuumSoft.Instrumentation.Model
                 e.Parent = g;
                 e.Name = c.GetAttribute("Name");
                 e.Visible = c.GetAttribute("Visible") != "false";
-                e.X = D(c, "X", 0); e.Y = D(c, "Y", 0); e.W = D(c, "Width", 0); e.H = D(c, "Height", 0);
+                e.X = ReadNumber(c, "X", 0); e.Y = ReadNumber(c, "Y", 0); e.W = ReadNumber(c, "Width", 0); e.H = ReadNumber(c, "Height", 0);
                 string f = c.GetAttribute("Fill");
                 if (f != "") e.Fill = new SolidFill(ParseColor(f));
                 if (e is Label) ((Label)e).Text = c.GetAttribute("Text");
-                if (e is Slider) ((Slider)e).Value = D(c, "Value", 0);
-                if (e is Joint) ((Joint)e).Radius = D(c, "Radius", 125);
-                if (e is Scale) { ((Scale)e).Minimum = D(c, "Minimum", 0); ((Scale)e).Maximum = D(c, "Maximum", 100); }
-                if (e is Guide) { ((Guide)e).StartPoint = P(c, "StartPoint"); ((Guide)e).EndPoint = P(c, "EndPoint"); }
+                if (e is Slider) ((Slider)e).Value = ReadNumber(c, "Value", 0);
+                if (e is Joint) ((Joint)e).Radius = ReadNumber(c, "Radius", 125);
+                if (e is Scale) { ((Scale)e).Minimum = ReadNumber(c, "Minimum", 0); ((Scale)e).Maximum = ReadNumber(c, "Maximum", 100); }
+                if (e is Guide) { ((Guide)e).StartPoint = ReadPoint(c, "StartPoint"); ((Guide)e).EndPoint = ReadPoint(c, "EndPoint"); }
                 g.Items.Add(e);
                 if (e is Group) Add((Group)e, c);
             }
         }
 
-        static double D(XmlElement x, string a, double d)
+        static double ReadNumber(XmlElement x, string a, double d)
         {
             string s = x.GetAttribute(a);
-            return s == "" ? d : N(s);
+            return s == "" ? d : ParseNumber(s);
         }
 
-        static Vector P(XmlElement x, string a)
+        static Vector ReadPoint(XmlElement x, string a)
         {
             string[] s = x.GetAttribute(a).Split(',');
-            return s.Length < 2 ? new Vector() : new Vector(N(s[0]), N(s[1]));
+            return s.Length < 2 ? new Vector() : new Vector(ParseNumber(s[0]), ParseNumber(s[1]));
         }
 
-        static double N(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
+        static double ParseNumber(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
 
         static Color ParseColor(string s)
         {
