@@ -40,8 +40,7 @@ public static class Host
         }
         UdpClient commands = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
         int port = ((IPEndPoint)commands.Client.LocalEndPoint).Port;
-        flight::CommandSender.port = port;
-        instrument::CommandSender.port = port;
+        CommandSender.port = port;
         commands.Client.ReceiveTimeout = 2000;
         return commands;
     }

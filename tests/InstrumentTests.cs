@@ -71,8 +71,8 @@ public class InstrumentTests : IDisposable
         ApplicationSettings.iniPathInstrument = null;
         Open();
         Assert.Equal(folder + T(461506730), ApplicationSettings.iniPathInstrument);
-        Assert.Equal(((IPEndPoint)commands.Client.LocalEndPoint).Port, instrument::CommandSender.endPoint.Port);
-        Assert.Equal(instrument::CommandSender.endPoint.Port + 1, DataSender.endPoint.Port);
+        Assert.Equal(((IPEndPoint)commands.Client.LocalEndPoint).Port, CommandSender.endPoint.Port);
+        Assert.Equal(CommandSender.endPoint.Port + 1, DataSender.endPoint.Port);
     }
 
     [Fact]
