@@ -327,10 +327,6 @@ public sealed class FlightDisplayForm : Form
                 // A lock from the host always wins over an unlocked setting in the ini file.
                 this.instrumentLocked = Boolean.Parse(IniFiles.ReadInstrumentIni(StringTable.ar(1087743788), StringTable.ar(1087743761))) || InstrumentSettings.lockInstrument;
             }
-            else
-            {
-                this.instrumentLocked = InstrumentSettings.lockInstrument;
-            }
             this.toolLockInstrument.Checked = this.instrumentLocked;
             // get the instrument's Magnify setting
             if (IniFiles.ReadInstrumentIni(StringTable.ar(1087743840), StringTable.ar(1087743851)) != null)

@@ -395,10 +395,6 @@ public sealed class InstrumentForm : Form
 				// for it.
 				lockwin = Boolean.Parse(Utility.IniFiles.ReadInstrumentIni(StringResources.ar(461506750), StringResources.ar(461506705))) || Utility.InstrumentSettings.lockInstrument;
 			}
-			else
-			{
-				lockwin = Utility.InstrumentSettings.lockInstrument;
-			}
 			
 			LockInstrumentToolStripMenuItem.Checked = lockwin;
 			if (Utility.IniFiles.ReadInstrumentIni(StringResources.ar(461506786), StringResources.ar(461506815)) != null)
